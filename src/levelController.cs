@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class levelController : MonoBehaviour
+{
+    public GameObject levelWinDialog;
+
+    public void ShowLevelWinDialog()
+    {
+        levelWinDialog.SetActive(true);
+    }
+}
