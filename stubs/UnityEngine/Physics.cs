@@ -36,7 +36,7 @@ namespace UnityEngine
             foreach (SphereCollider sphere in Engine.Spheres())
             {
                 Vector3 f = start - sphere.transform.position;
-                float a = Dot(d, d), b = Dot(f, d), c = Dot(f, f) - sphere.radius * sphere.radius;
+                float a = d.sqrMagnitude, b = Dot(f, d), c = f.sqrMagnitude - sphere.radius * sphere.radius;
                 float disc = b * b - a * c;
                 if (disc < 0)
                     continue;
