@@ -65,6 +65,8 @@ public class HomingMissile_Launcher : MonoBehaviour {
         //running for loop to iterate between all enemies in game scene
         for (int i = 0; i < enemiesInScene.Length; i++)
         {
+            if (enemiesInScene[i] == null)
+                continue;
             //magnitude of distance between this launcher and enemies in scene
             float distanceToEnemy = (enemiesInScene[i].transform.position - rocketLauncher.transform.position).sqrMagnitude;
 
@@ -80,7 +82,8 @@ public class HomingMissile_Launcher : MonoBehaviour {
         // 0.
         for (int i = 0; i < enemiesInScene.Length; i++)
         {
-            enemiesInScene[i].transform.GetChild(0).gameObject.SetActive(false);
+            if (enemiesInScene[i] != null)
+                enemiesInScene[i].transform.GetChild(0).gameObject.SetActive(false);
         }
         temp.transform.GetChild(0).gameObject.SetActive(true);
 
@@ -96,8 +99,8 @@ public class HomingMissile_Launcher : MonoBehaviour {
         }
            
 
-        // temp is only set once a target was found.
-        if (enemyFound)
+        // temp is only set once a target was found, and that target may since have been killed.
+        if (enemyFound && temp != null)
         {
             temp.transform.GetChild(0).gameObject.SetActive(false);
         }

@@ -158,17 +158,24 @@ public class JobTests
         Assert.Equal(5, mover.transform.position.x, 2);
     }
 
-    [Fact]
-    public void HomingMissileHitsNearestEnemy()
+    static HomingMissile_Launcher Missile()
     {
         Make("Launcher", 0, 0, 0);
-        GameObject near = Body("Enemy", 5, 0, 10, 1000), far = Body("Enemy", 0, 0, 20);
         GameObject missile = Make("Missile", 0, 0, 0);
         missile.AddComponent<SphereCollider>();
         HomingMissile_Launcher launcher = missile.AddComponent<HomingMissile_Launcher>();
         launcher.explosiveDamage = Make("Damage", 50, 0, 0);
         launcher.explosion = Make("Explosion", 50, 0, 0);
         launcher.noTarget = Make("NoTarget", 0, 50, 0);
+        return launcher;
+    }
+
+    [Fact]
+    public void HomingMissileHitsNearestEnemy()
+    {
+        GameObject near = Body("Enemy", 5, 0, 10, 1000), far = Body("Enemy", 0, 0, 20);
+        HomingMissile_Launcher launcher = Missile();
+        GameObject missile = launcher.gameObject;
         Engine.Step(0.05f);
         Assert.Same(near, launcher.closestTarget);
         Assert.True(near.transform.GetChild(0).gameObject.activeSelf);
@@ -184,6 +191,26 @@ public class JobTests
         Assert.Equal(700, near.GetComponent<HealthManager>().health);
         Assert.True(missile == null);
         Assert.Equal(2, GameObject.FindGameObjectsWithTag("Damage").Length);
+        Assert.Equal(2, GameObject.FindGameObjectsWithTag("Explosion").Length);
+    }
+
+    [Fact]
+    public void HomingMissileKeepsWorkingAsEnemiesAreKilled()
+    {
+        GameObject first = Body("Enemy", 0, 0, 10), second = Body("Enemy", 0, 0, 20), third = Body("Enemy", 0, 0, 30);
+        HomingMissile_Launcher launcher = Missile();
+        GameObject missile = launcher.gameObject;
+        Engine.Step(0.05f);
+        second.GetComponent<HealthManager>().applyDamage(100);
+        Run(0.1f);
+        Assert.Same(first, launcher.closestTarget);
+        first.GetComponent<HealthManager>().applyDamage(100);
+        Run(0.1f);
+        Assert.Same(launcher.noTarget, launcher.closestTarget);
+        third.transform.position = missile.transform.position;
+        Engine.Step(0.05f);
+        Assert.True(missile == null);
+        Assert.True(third == null);
         Assert.Equal(2, GameObject.FindGameObjectsWithTag("Explosion").Length);
     }
 

@@ -108,7 +108,7 @@ namespace UnityEngine
             {
                 objects.Remove(gameObject);
                 gameObject.components.ForEach(c => c.destroyed = true);
-                gameObject.transform.children.ForEach(child => Kill(child.gameObject));
+                gameObject.own.children.ForEach(child => Kill(child.gameObject));
             }
         }
     }

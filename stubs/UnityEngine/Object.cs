@@ -49,14 +49,15 @@ namespace UnityEngine
     public class GameObject : Object
     {
         public string tag = "Untagged";
-        public Transform transform;
+        internal Transform own;
+        public Transform transform => destroyed ? throw new MissingReferenceException(name) : own;
         internal List<Component> components = new List<Component>();
         bool active = true;
 
         public GameObject(string name)
         {
             this.name = name;
-            transform = AddComponent<Transform>();
+            own = AddComponent<Transform>();
             Engine.objects.Add(this);
         }
 
@@ -79,6 +80,12 @@ namespace UnityEngine
             Engine.objects.Where(o => o.active && o.tag == tag).ToArray();
 
         public static GameObject FindWithTag(string tag) => FindGameObjectsWithTag(tag).FirstOrDefault();
+    }
+
+    // Unity throws this when a script reads a destroyed object.
+    public class MissingReferenceException : System.Exception
+    {
+        public MissingReferenceException(string name) : base(name + " has been destroyed") { }
     }
 
     public class Component : Object
