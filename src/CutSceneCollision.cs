@@ -4,10 +4,6 @@ using UnityEngine;
 
 public class CutSceneCollision : MonoBehaviour
 {
-    public CutSceneCollision()
-    {
-    
-    }
     /// <summary>
     /// Unity raises this only if one collider is a trigger and a Rigidbody is involved.
     /// </summary>

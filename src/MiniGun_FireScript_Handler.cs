@@ -22,7 +22,6 @@ public class MiniGun_FireScript_Handler : MonoBehaviour
     {
 
         pst = bulletTracer.GetComponent<ParticleSystem>();
-        var em = pst.emission;
 
        
 
