@@ -54,8 +54,7 @@ public static class Constant
     {
         // GetInt returns 0 for a missing key, so a fresh install reads false. Only an exact 1
         // reads as true.
-        int num = PlayerPrefs.GetInt(PuppyAdult);
-        if (num == 1)
+        if (PlayerPrefs.GetInt(PuppyAdult) == 1)
             return true;
         else
             return false;
@@ -68,8 +67,7 @@ public static class Constant
 
     public static bool Getfriend1Status()
     {
-        int num = PlayerPrefs.GetInt(Friend1);
-        if (num == 1)
+        if (PlayerPrefs.GetInt(Friend1) == 1)
             return true;
         else
             return false;
@@ -82,8 +80,7 @@ public static class Constant
 
     public static bool Getfriend2Status()
     {
-        int num = PlayerPrefs.GetInt(Friend2);
-        if (num == 1)
+        if (PlayerPrefs.GetInt(Friend2) == 1)
             return true;
         else
             return false;
@@ -97,8 +94,7 @@ public static class Constant
 
     public static bool GetWifeStatus()
     {
-        int num = PlayerPrefs.GetInt(Wife);
-        if (num == 1)
+        if (PlayerPrefs.GetInt(Wife) == 1)
             return true;
         else
             return false;
@@ -129,8 +125,7 @@ public static class Constant
     /// </summary>
     public static bool GetMusicStatus()
     {
-        int num = PlayerPrefs.GetInt(MenuMusic);
-        if (num == 1)
+        if (PlayerPrefs.GetInt(MenuMusic) == 1)
             return true;
         else
             return false;
@@ -146,8 +141,7 @@ public static class Constant
     /// </summary>
     public static bool GetSoundStatus()
     {
-        int num = PlayerPrefs.GetInt(Sound);
-        if (num == 1)
+        if (PlayerPrefs.GetInt(Sound) == 1)
             return true;
         else
             return false;
@@ -160,8 +154,7 @@ public static class Constant
 
     public static bool GetRateUsStatus()
     {
-        int num = PlayerPrefs.GetInt(RateUs);
-        if (num == 1)
+        if (PlayerPrefs.GetInt(RateUs) == 1)
             return true;
         else
             return false;
