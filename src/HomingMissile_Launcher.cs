@@ -8,7 +8,7 @@ public class HomingMissile_Launcher : MonoBehaviour {
     public GameObject explosion;
     public GameObject noTarget;
     public GameObject[] enemiesInScene;
-    private GameObject temp;
+    private GameObject nearestEnemy;
     public float velocity;
     public bool enemyFound;
 
@@ -73,7 +73,7 @@ public class HomingMissile_Launcher : MonoBehaviour {
             //if distance between generated enemy and present enemy is less than initial distance, initial distance will become generated enemy distance
             if (distanceToEnemy < minimalDistance)
             {
-                temp = enemiesInScene[i];
+                nearestEnemy = enemiesInScene[i];
                 minimalDistance = distanceToEnemy;
             }
         }
@@ -85,9 +85,9 @@ public class HomingMissile_Launcher : MonoBehaviour {
             if (enemiesInScene[i] != null)
                 enemiesInScene[i].transform.GetChild(0).gameObject.SetActive(false);
         }
-        temp.transform.GetChild(0).gameObject.SetActive(true);
+        nearestEnemy.transform.GetChild(0).gameObject.SetActive(true);
 
-        return temp;
+        return nearestEnemy;
 
     }
 
@@ -99,10 +99,10 @@ public class HomingMissile_Launcher : MonoBehaviour {
         }
            
 
-        // temp is only set once a target was found, and that target may since have been killed.
-        if (enemyFound && temp != null)
+        // nearestEnemy is only set once a target was found, and it may since have been killed.
+        if (enemyFound && nearestEnemy != null)
         {
-            temp.transform.GetChild(0).gameObject.SetActive(false);
+            nearestEnemy.transform.GetChild(0).gameObject.SetActive(false);
         }
         Instantiate(explosiveDamage, transform.position, transform.rotation);
         Instantiate(explosion, transform.position, transform.rotation);

@@ -84,15 +84,15 @@ public class MiniGun_FireScript_Handler : MonoBehaviour
 
     }
 
-    public void fireButton_State(string temp)
+    public void fireButton_State(string state)
     {
 
-        if (temp.Equals("Down"))
+        if (state.Equals("Down"))
         {
             gunStartFiring = true;
 
         }
-        else if (temp.Equals("Up"))
+        else if (state.Equals("Up"))
         {
             gunStartFiring = false;
         }
@@ -109,13 +109,13 @@ public class MiniGun_FireScript_Handler : MonoBehaviour
 
     }
 
-    void playSounds(AudioClip temp)
+    void playSounds(AudioClip clip)
     {
         // Playback is only started when the source is idle, so calling this every frame does not
         // restart the clip.
         if (!GetComponent<AudioSource>().isPlaying)
         {
-            GetComponent<AudioSource>().clip = temp;
+            GetComponent<AudioSource>().clip = clip;
             GetComponent<AudioSource>().Play();
         }
 
